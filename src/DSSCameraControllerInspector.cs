@@ -25,11 +25,11 @@ public class DSSCameraControllerInspector : Editor {
 			showMenu();
 		}
 		GUILayout.EndHorizontal();
-		tar.cameraDistance = (float)EditorGUILayout.FloatField(new GUIContent("Camera Distance", "Distance back from object"), tar.cameraDistance);
-		tar.cameraHeight = (float)EditorGUILayout.FloatField(new GUIContent("Camera Height", "Height up from object"), tar.cameraHeight);
-		tar.cameraAngle = (float)EditorGUILayout.FloatField(new GUIContent("Camera Angle", "Angle looking down on object"), tar.cameraAngle);
-		tar.cameraAttractionDistance = (float)EditorGUILayout.FloatField(new GUIContent("Camera Attraction", "Distance the cameras start trying to come together"), tar.cameraAttractionDistance);
-		tar.centeringOffset = (float)EditorGUILayout.FloatField(new GUIContent("Camera Offset", "Used to center the players on the screen"), tar.centeringOffset);
+		tar.cameraDistance = EditorGUILayout.FloatField(new GUIContent("Camera Distance", "Distance back from object"), tar.cameraDistance);
+		tar.cameraHeight = EditorGUILayout.FloatField(new GUIContent("Camera Height", "Height up from object"), tar.cameraHeight);
+		tar.cameraAngle = EditorGUILayout.FloatField(new GUIContent("Camera Angle", "Angle looking down on object"), tar.cameraAngle);
+		tar.cameraAttractionDistance = EditorGUILayout.FloatField(new GUIContent("Camera Attraction", "Distance the cameras start trying to come together"), tar.cameraAttractionDistance);
+		tar.centeringOffset = EditorGUILayout.FloatField(new GUIContent("Camera Offset", "Used to center the players on the screen"), tar.centeringOffset);
 		// Marks the component dirty only when a field was edited, so that the new values are saved
 		// with the scene or prefab.
 		if (GUI.changed) {
