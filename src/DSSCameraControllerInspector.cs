@@ -53,10 +53,10 @@ public class DSSCameraControllerInspector : Editor {
 		menu.ShowAsContext();
 	}
 	
-	private void SetMask(object mask) {
+	private void SetMask(object index) {
 		// Runs later as the menu callback, after OnInspectorGUI has returned, so GUI.changed does
 		// not cover it and the target must be marked dirty here or the choice is not saved.
-		tar._mask = masks[(int)mask];
+		tar._mask = masks[(int)index];
 		EditorUtility.SetDirty(tar);
 	}
 }
